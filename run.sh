@@ -4,11 +4,14 @@
 # It starts the geocoder stand-in and points mono at the registry stand-in (see README.md).
 set -e
 cd "$(dirname "$0")"
-export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/stubs/registry" http_proxy=http://127.0.0.1:8819
+export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/stubs/registry"
 python3 stubs/geocoder.py 8819 &
 trap "kill $!" EXIT
+# Only the program goes through the stand-in: dotnet would send NuGet's requests there too.
+geocoder=http://127.0.0.1:8819
 if [ "$1" = test ]; then
-    dotnet test tests
+    dotnet build tests -v q -nologo -clp:ErrorsOnly
+    http_proxy=$geocoder dotnet test tests --no-build
     exit
 fi
 dotnet build src -v q -nologo
@@ -18,4 +21,4 @@ mkdir -p $data
 [ -f $data/postal.db ] || sqlite3 $data/postal.db ".read src/postal.sql" \
     "CREATE TEMP TABLE z (zip, latitude, longitude, city, state, county)" ".import --csv stubs/zip_codes_states.csv z" \
     "INSERT INTO zipcodes (state, county) SELECT DISTINCT state, county FROM z" ".read stubs/postal_sample.sql"
-mono src/bin/Debug/net48/FCCLookup.exe "$@"
+http_proxy=$geocoder mono src/bin/Debug/net48/FCCLookup.exe "$@"

@@ -76,8 +76,11 @@ namespace FCCLookup
                 SQLStmt = sql_template1 + " and state='" + ST + "' and county='" + C + "'";
             }
             DataTable DT = Globals.FCC.GetDataTable(SQLStmt);
+            // Mono's grid cannot bind while it sizes columns to all cells: bind first, then size.
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dgv.DataSource = DT;
-            lblRecords.Text = "Total Records: " + dgv.Rows.Count.ToString();
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            lblRecords.Text = "Total Records: " + DT.Rows.Count.ToString();
 
             this.Cursor = Cursors.Default;
         }

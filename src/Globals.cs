@@ -322,8 +322,8 @@ namespace FCCLookup
 
 		public static bool IsNumeric(string s)
 		{
-			// IsDigit returns true if all chars are digits
-			bool rc = true;
+			// IsDigit returns true if all chars are digits; empty text is no number
+			bool rc = s != "";
 			foreach (char c in s.ToCharArray())
 			{
 				rc = (rc && Char.IsDigit(c));
@@ -378,7 +378,7 @@ namespace FCCLookup
 			var sourceFile = new FileInfo(Filename);
 			string CurLine;
 			StreamReader reader = File.OpenText(sourceFile.FullName);
-			string[] OutputNames = new string[TotalLines / NumberOfLines];
+			string[] OutputNames = new string[(TotalLines + NumberOfLines - 1) / NumberOfLines];
 			int OCount = 0, LCount = 0;
 			pf.ProgressBar1.Visible = false;
 			pf.Show();
@@ -392,11 +392,9 @@ namespace FCCLookup
 
 			pf.lblStatus.Text = OutputNames[OCount];
 			StreamWriter Output = File.CreateText(OutputNames[OCount]);
-			do
+			while ((CurLine = reader.ReadLine()) != null)
 			{
-				CurLine = reader.ReadLine();
-				LCount = LCount + 1;
-				if (LCount % NumberOfLines == 0)
+				if (LCount > 0 && LCount % NumberOfLines == 0)
 				{
 					Output.Close();
 					OCount = OCount + 1;
@@ -405,8 +403,9 @@ namespace FCCLookup
 					Application.DoEvents();
 				}
 				Output.WriteLine(CurLine);
+				LCount = LCount + 1;
 				Application.DoEvents();
-			} while (!(CurLine == null));
+			}
 			Output.Close();
 			pf.Close();
 
@@ -579,7 +578,7 @@ namespace FCCLookup
 			public bool valid;
 			public override string ToString()
 			{
-				return Long.ToString(".") + ((Long >= 0) ? "N" : "S") + " " + Lat.ToString(".") + ((Lat >= 0) ? "E" : "W");
+				return Lat.ToString(".") + ((Lat >= 0) ? "N" : "S") + " " + Long.ToString(".") + ((Long >= 0) ? "E" : "W");
 			}
 
 			public int CompareTo(object to)

@@ -21,3 +21,6 @@ INSERT INTO fcc_hd VALUES (5, 'A', '09/09/2019', '09/09/2029', '09/09/2019', '09
 INSERT INTO fcc_hd VALUES (6, 'A', '11/11/2022', '11/11/2032', '11/11/2022', '11/11/2022');
 INSERT INTO fcc_hd VALUES (7, 'A', '02/02/2023', '02/02/2033', '02/02/2023', '02/02/2023');
 INSERT INTO fcc_hd VALUES (8, 'A', '04/04/2018', '04/04/2028', '04/04/2018', '04/04/2018');
+INSERT INTO fcc_en VALUES (9, 'KC1FFF', 'Ivy Irwin', 'Ivy', '', 'Irwin', '9 Mill Ln', '', 'Hartford', 'Hartford', 'CT', '06103', 'AMAT');
+INSERT INTO fcc_am VALUES (9, 'T', '');
+INSERT INTO fcc_hd VALUES (9, 'A', '08/08/2024', '08/08/2034', '08/08/2024', '08/08/2024');

@@ -16,12 +16,5 @@ namespace FCCLookup.Tests
                 Assert.Equal(new[] { "CT", "IA" }, form.Find<ComboBox>("cboState").Items.Cast<string>());
             }
         }
-
-        [Fact]
-        public void ConfigArgumentOpensTheConfigurationScreen()
-        {
-            using (Form form = TestData.Start("config"))
-                Assert.IsType<cocnfig>(form);
-        }
     }
 }

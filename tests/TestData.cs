@@ -24,7 +24,7 @@ namespace FCCLookup.Tests
             Directory.CreateDirectory(dir);
             Globals.DatabaseName = Path.Combine(dir, "FCCdata.db");
             Globals.DatabaseZipcode = Path.Combine(dir, "postal.db");
-            Run(Globals.DatabaseName, "FCCdata.sql", "FCCdata_sample.sql");
+            Run(Globals.DatabaseName, "FCCdata.sql", "FCCdata_sample.sql").Dispose();
             using (var cnn = Run(Globals.DatabaseZipcode, "postal.sql", "postal_sample.sql"))
                 foreach (string[] zip in File.ReadAllLines(Path.Combine(Folder, "zip_codes_states.csv")).Select(l => l.Split(',')))
                 {

@@ -58,10 +58,12 @@ namespace FCCLookup
         }
 
         /// <summary>
-        /// Needs both a state and a county to be selected first.
+        /// Needs both a state and a county to be selected first; until then it does nothing.
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            if (cboState.SelectedItem == null || cboCounty.SelectedItem == null)
+                return;
             this.Cursor = Cursors.AppStarting;
            
             string ST = cboState.SelectedItem.ToString().Replace("'", "''");

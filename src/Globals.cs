@@ -367,6 +367,7 @@ namespace FCCLookup
 			StreamReader file = File.OpenText(filename);
 			while (file.ReadLine() != null)
 				lines += 1;
+			file.Close();
 			return lines;
 		}
 
@@ -378,7 +379,7 @@ namespace FCCLookup
 			var sourceFile = new FileInfo(Filename);
 			string CurLine;
 			StreamReader reader = File.OpenText(sourceFile.FullName);
-			string[] OutputNames = new string[(TotalLines + NumberOfLines - 1) / NumberOfLines];
+			string[] OutputNames = new string[TotalLines / NumberOfLines + 1];
 			int OCount = 0, LCount = 0;
 			pf.ProgressBar1.Visible = false;
 			pf.Show();
@@ -407,6 +408,7 @@ namespace FCCLookup
 				Application.DoEvents();
 			}
 			Output.Close();
+			reader.Close();
 			pf.Close();
 
 		}
@@ -417,7 +419,7 @@ namespace FCCLookup
 			try
 			{
 				Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path);
-				if (rk == null) return ""; return (string)rk.GetValue(key);
+				if (rk == null) return ""; return (string)rk.GetValue(key, "");
 			}
 			catch { return ""; }
 		}
@@ -425,7 +427,7 @@ namespace FCCLookup
 		public static string FriendlyName()
 		{
 			string ProductName = HKLM_GetString(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion", "ProductName");
-			string CSDVersion = HKLM_GetString(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion", "CurrentVersion");
+			string CSDVersion = HKLM_GetString(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion", "CSDVersion");
 			if (ProductName != "")
 			{
 				return (ProductName.StartsWith("Microsoft") ? "" : "Microsoft ") + ProductName + (CSDVersion != "" ? " " + CSDVersion : "");
@@ -443,6 +445,7 @@ namespace FCCLookup
 				StreamReader geoCodeReader = new StreamReader(geoCodeRespStream, Encoding.UTF8);
 				var xmlDocGeoCode = new XmlDocument();
 				xmlDocGeoCode.LoadXml(geoCodeReader.ReadToEnd().ToString());
+				geoCodeReader.Close();
 
 				if (xmlDocGeoCode.SelectSingleNode("/GeocodeResponse/status").InnerText.ToString().ToLower() == "ok")
 				{
@@ -450,8 +453,8 @@ namespace FCCLookup
 					XmlNode longNode = xmlDocGeoCode.SelectSingleNode("/GeocodeResponse/result/geometry/location/lng");
 					string dbl = latNode.InnerText.ToString();
 					string lng = longNode.InnerText.ToString();
-					Ret.Lat = Convert.ToDouble(dbl);
-					Ret.Long = Convert.ToDouble(lng);
+					Ret.Lat = Convert.ToDouble(dbl, CultureInfo.InvariantCulture);
+					Ret.Long = Convert.ToDouble(lng, CultureInfo.InvariantCulture);
 				}
 			}
 			catch (Exception ex)
@@ -474,6 +477,7 @@ namespace FCCLookup
 			StreamReader geoCodeReader = new StreamReader(geoCodeRespStream, Encoding.UTF8);
 			var xmlDocGeoCode = new XmlDocument();
 			xmlDocGeoCode.LoadXml(geoCodeReader.ReadToEnd().ToString());
+			geoCodeReader.Close();
 
 			if (xmlDocGeoCode.SelectSingleNode("/ResultSet/Error").InnerText.ToString() == "0")
 			{
@@ -481,8 +485,8 @@ namespace FCCLookup
 				XmlNode longNode = xmlDocGeoCode.SelectSingleNode("/ResultSet/Result/longitude");
 				string dbl = latNode.InnerText.ToString();
 				string lng = longNode.InnerText.ToString();
-				Ret.Lat = Convert.ToDouble(dbl);
-				Ret.Long = Convert.ToDouble(lng);
+				Ret.Lat = Convert.ToDouble(dbl, CultureInfo.InvariantCulture);
+				Ret.Long = Convert.ToDouble(lng, CultureInfo.InvariantCulture);
 			}
 
 			return Ret;
@@ -762,12 +766,14 @@ namespace FCCLookup
 			Ret.valid = false;
 			try
 			{
-				XDocument xdoc = XDocument.Load(WebRequest.Create(string.Format("http://maps.googleapis.com/maps/api/geocode/xml?address={0}&sensor=false", Uri.EscapeDataString(address))).GetResponse().GetResponseStream());
+				XDocument xdoc;
+				using (WebResponse response = WebRequest.Create(string.Format("http://maps.googleapis.com/maps/api/geocode/xml?address={0}&sensor=false", Uri.EscapeDataString(address))).GetResponse())
+					xdoc = XDocument.Load(response.GetResponseStream());
 				var xElement = xdoc.Element("GeocodeResponse").Element("result").Element("geometry").Element("location");
 				var xElement1 = xElement.Element("lat");
 				var xElement2 = xElement.Element("lng");
-				Ret.Lat = Convert.ToDouble(xElement1.Value);
-				Ret.Long = Convert.ToDouble(xElement2.Value);
+				Ret.Lat = Convert.ToDouble(xElement1.Value, CultureInfo.InvariantCulture);
+				Ret.Long = Convert.ToDouble(xElement2.Value, CultureInfo.InvariantCulture);
 				Ret.County = xdoc.Descendants("result").First().Descendants("address_component").Where(s => s.Descendants("type").First().Value == "administrative_area_level_2").Select(s => s.Element("long_name").Value).First();
 				Ret.valid = true;
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 namespace FCCLookup
@@ -30,7 +31,7 @@ namespace FCCLookup
         public Zipcodes()
         {
             string stringToScan;
-            StreamReader sr = new StreamReader(ZipFileName);
+            using (StreamReader sr = new StreamReader(ZipFileName))
             while ((stringToScan = sr.ReadLine()) != null)
             {
                 string[] parsed = stringToScan.Split(',');
@@ -42,10 +43,9 @@ namespace FCCLookup
                 if ((parsed[1] != "") && (parsed[2] != ""))
                 {
                     string zip = parsed[0];
-                    // Double.Parse uses the current culture, so a comma-decimal locale misreads
-                    // these values.
-                    val.Latitude = Double.Parse(parsed[1]);
-                    val.Longitude = Double.Parse(parsed[2]);
+                    // The file writes its coordinates with a decimal point, whatever the locale.
+                    val.Latitude = Double.Parse(parsed[1], CultureInfo.InvariantCulture);
+                    val.Longitude = Double.Parse(parsed[2], CultureInfo.InvariantCulture);
                     val.City = parsed[3];
                     val.State = parsed[4];
                     val.County = parsed[5];
@@ -55,7 +55,6 @@ namespace FCCLookup
                 }
 
             }
-            sr.Close();
 
         }
         /// <summary>

@@ -27,15 +27,18 @@ namespace FCCLookup
 
         /// <summary>
         /// Both the latitude and longitude boxes use this handler. It rebuilds the grid square from
-        /// both boxes and stores it in Globals.MyGrid.
+        /// both boxes, stores it in Globals.MyGrid and writes the position to the settings. Text
+        /// that is no number changes nothing.
         /// </summary>
         private void txtLongitude_Leave(object sender, EventArgs e)
         {
             MaidenheadLocator.LatLong LL = new MaidenheadLocator.LatLong();
-            LL.Lat = Convert.ToDouble(txtLatitude.Text);
-            LL.Long = Convert.ToDouble(txtLongitude.Text);
+            if (!double.TryParse(txtLatitude.Text, out LL.Lat) || !double.TryParse(txtLongitude.Text, out LL.Long))
+                return;
             txtGrid.Text = MaidenheadLocator.LatLongToLocator(LL);
             Globals.MyGrid = txtGrid.Text;
+            Globals.Settings.Latitude = LL.Lat;
+            Globals.Settings.Longitude = LL.Long;
         }
 
         /// <summary>

@@ -53,9 +53,7 @@ class Handler(BaseHTTPRequestHandler):
         body = ('<?xml version="1.0" encoding="UTF-8"?>' + answer(zip_code)).encode('utf-8')
         self.send_response(200)
         self.send_header('Content-Type', 'application/xml; charset=UTF-8')
-        # No Content-Length: the answer ends when the connection closes. Mono holds a connection
-        # with a length until its stream is read past the end, which GeoCode's XDocument.Load
-        # does not, and after two such answers every further request waits.
+        self.send_header('Content-Length', str(len(body)))
         self.end_headers()
         self.wfile.write(body)
 

@@ -18,6 +18,18 @@ namespace FCCLookup.Tests
                 Assert.Equal(-72.708, Globals.Settings.Longitude, 3);
                 Assert.StartsWith("-72.708", form.Find<TextBox>("txtLongitude").Text);
 
+                // A typed position goes to the settings too; text that is no number changes nothing.
+                var latitude = form.Find<TextBox>("txtLatitude");
+                var longitude = form.Find<TextBox>("txtLongitude");
+                latitude.Text = "41.5";
+                longitude.Focus();
+                Assert.Equal("FN31PM", grid.Text);
+                Assert.Equal(41.5, Globals.Settings.Latitude);
+                longitude.Text = "";
+                latitude.Focus();
+                Assert.Equal(-72.708, Globals.Settings.Longitude, 3);
+                Assert.Equal("FN31PM", grid.Text);
+
                 form.Find<RadioButton>("rbSM").PerformClick();
                 Assert.Equal(2, Globals.Settings.Distance);
             }

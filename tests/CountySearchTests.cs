@@ -27,7 +27,13 @@ namespace FCCLookup.Tests
             {
                 var grid = form.Find<DataGridView>("dgv");
                 var records = form.Find<Label>("lblRecords");
+                var search = form.Find<Button>("btnSearch");
+                // Search does nothing until a state and a county are chosen.
+                search.PerformClick();
                 form.Find<ComboBox>("cboState").SelectedItem = "CT";
+                search.PerformClick();
+                Assert.Empty(CallSigns(grid));
+                Assert.Equal(Cursors.Default, form.Cursor);
                 Assert.Equal(new[] { "Hartford", "Tolland" }, form.Find<ComboBox>("cboCounty").Items.Cast<string>());
 
                 // W1BBB is cancelled, the GMRS licences are of the other service.

@@ -4,6 +4,8 @@ using Xunit;
 namespace FCCLookup.Tests
 {
     // These ask the geocoder stand-in (stubs/geocoder.py), which run.sh starts as the http proxy.
+    // Its answers have a length, as a real server's do: a connection that is not freed makes
+    // every request after the second wait until it times out.
     public class GeocodeTests
     {
         const string Known = "5 Hill Rd, Storrs Mansfield, CT 06268";
@@ -12,7 +14,7 @@ namespace FCCLookup.Tests
         [Fact]
         public void GeoCodeGivesThePositionAndCountyOfTheAddress()
         {
-            MaidenheadLocator.LatLong found = MaidenheadLocator.GeoCode(Known);
+            MaidenheadLocator.LatLong found = TestData.InCommaLocale(() => MaidenheadLocator.GeoCode(Known));
             Assert.True(found.valid);
             Assert.Equal(41.7992, found.Lat);
             Assert.Equal(-72.2473, found.Long);
@@ -23,7 +25,7 @@ namespace FCCLookup.Tests
         [Fact]
         public void ParseGoogleReadsThePositionOrMinus999()
         {
-            MaidenheadLocator.LatLong found = Globals.ParseGoogle(Globals._JSONrequest.Replace("myaddress", Uri.EscapeDataString(Known)));
+            MaidenheadLocator.LatLong found = TestData.InCommaLocale(() => Globals.ParseGoogle(Globals._JSONrequest.Replace("myaddress", Uri.EscapeDataString(Known))));
             Assert.Equal(41.7992, found.Lat);
             Assert.Equal(-72.2473, found.Long);
             found = Globals.ParseGoogle(Globals._JSONrequest.Replace("myaddress", Uri.EscapeDataString(Unknown)));
@@ -34,7 +36,7 @@ namespace FCCLookup.Tests
         [Fact]
         public void ParseYahooReadsThePositionOrMinus999()
         {
-            MaidenheadLocator.LatLong found = Globals.ParseYahoo(Known);
+            MaidenheadLocator.LatLong found = TestData.InCommaLocale(() => Globals.ParseYahoo(Known));
             Assert.Equal(41.7992, found.Lat);
             Assert.Equal(-72.2473, found.Long);
             found = Globals.ParseYahoo(Unknown);

@@ -25,6 +25,10 @@ namespace FCCLookup.Tests
             Assert.Equal(new[] { 4, 4, 2 }, pieces.Select(p => p.Length));
             Assert.Equal(lines, pieces.SelectMany(p => p));
             Assert.Equal(4, Directory.GetFiles(dir).Length);
+
+            File.WriteAllText(file, "");
+            Globals.SplitFile(file, 4, Globals.LineCount(file));
+            Assert.Empty(File.ReadAllLines(Path.Combine(dir, "1_lines.txt")));
         }
 
         [Fact]
@@ -56,7 +60,7 @@ namespace FCCLookup.Tests
         {
             // stubs/registry holds a Windows 10 machine's CurrentVersion key.
             Assert.Equal("Windows 10, Version 22H2", Globals.osName);
-            Assert.Equal("Microsoft Windows 10 Pro 6.3", Globals.FriendlyName());
+            Assert.Equal("Microsoft Windows 10 Pro", Globals.FriendlyName());
             Assert.Equal("", Globals.HKLM_GetString(@"SOFTWARE\NoSuchKey", "CurrentBuild"));
         }
 
@@ -64,7 +68,7 @@ namespace FCCLookup.Tests
         public void ZipCodeTableReadsTheDataFolderFile()
         {
             Globals.DataFolder = TestData.Folder;
-            var zips = new Zipcodes();
+            var zips = TestData.InCommaLocale(() => new Zipcodes());
             Zipcodes.LatLong found = zips.GetElement("51201");
             Assert.Equal(43.1811, found.Latitude);
             Assert.Equal(-95.8566, found.Longitude);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,6 +51,17 @@ namespace FCCLookup.Tests
         public static T Find<T>(this Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs the function under a locale that writes decimals with a comma.
+        /// </summary>
+        public static T InCommaLocale<T>(Func<T> function)
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { return function(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         /// <summary>

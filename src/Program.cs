@@ -14,7 +14,7 @@ namespace FCCLookup
         {
             Application.EnableVisualStyles();
             Form main = Start(args);
-            if (main is cocnfig)
+            if (main is Config)
                 main.ShowDialog();
             else
                 Application.Run(main);
@@ -27,7 +27,7 @@ namespace FCCLookup
             Globals.FCC.DataSource = Globals.DatabaseName;
             Globals.ZIP.DataSource = Globals.DatabaseZipcode;
             if (args.Length == 1 && args[0] == "config")
-                return new cocnfig();
+                return new Config();
             return new CountySearch();
         }
     }

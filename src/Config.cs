@@ -4,9 +4,9 @@ using System.Windows.Forms;
 
 namespace FCCLookup
 {
-    public partial class cocnfig : Form
+    public partial class Config : Form
     {
-        public cocnfig()
+        public Config()
         {
             InitializeComponent();
             
@@ -44,7 +44,7 @@ namespace FCCLookup
         /// <summary>
         /// Copies the current settings into the controls and applies the user's font and colours.
         /// </summary>
-        private void cocnfig_Load(object sender, EventArgs e)
+        private void Config_Load(object sender, EventArgs e)
         {
             Font = Globals.Settings.Font;
             cbGeocode.ForeColor = Globals.Settings.LabelColor;
@@ -103,7 +103,7 @@ namespace FCCLookup
 
         /// <summary>
         /// Shared click handler for all three unit buttons. Its codes 0, 1 and 2 must match the
-        /// switch in cocnfig_Load.
+        /// switch in Config_Load.
         /// </summary>
         private void rbKM_Click(object sender, EventArgs e)
         {

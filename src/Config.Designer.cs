@@ -1,6 +1,6 @@
 namespace FCCLookup
 {
-    partial class cocnfig : global::System.Windows.Forms.Form
+    partial class Config : global::System.Windows.Forms.Form
     {
         //Form overrides dispose to clean up the component list.
         [global::System.Diagnostics.DebuggerNonUserCode()]
@@ -274,7 +274,7 @@ namespace FCCLookup
             // 
             toolTip1.IsBalloon = true;
             // 
-            // cocnfig
+            // Config
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 13.0f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -284,10 +284,10 @@ namespace FCCLookup
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "cocnfig";
+            Name = "Config";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Text = "Configuration";
-            Load += new global::System.EventHandler(cocnfig_Load);
+            Load += new global::System.EventHandler(Config_Load);
             TableLayoutPanel1.ResumeLayout(false);
             TableLayoutPanel1.PerformLayout();
             ResumeLayout(false);

@@ -22,19 +22,19 @@ namespace FCCLookup
 		public static string MyGrid;
 		
 		public static string ProgramFolder = AppDomain.CurrentDomain.BaseDirectory;
-		public static string DefualtDrive = ProgramFolder.Split('\\')[0];
-		public static string DataFolderOld = DefualtDrive + "\\ProgramData\\FCCLookup";
+		public static string DefaultDrive = ProgramFolder.Split('\\')[0];
+		public static string DataFolderOld = DefaultDrive + "\\ProgramData\\FCCLookup";
 		public static string DataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\FCCLookup";
 		public static string ZipUpdateFile = DataFolder + "\\postal_update.csv";
 		public static string[] USColNames = {"Call", "Name", "First", "MI", "Last", "Address", "PO Box", "City", "County", "State", "Zipcode", "Class", "Previous", "Status", "Grant", "Expire", "Effective", "Action" };
-		public static string[] CDNColNamse = {"Call", "First", "Last", "Address", "City", "Prov", "Postal", "Qual A", "Qual B", "Qual C", "Qual D", "Qual E", "Club 1", "Club2", "Club Addr", "Club City", "Club Prov", "Club Postal" };
+		public static string[] CDNColNames = {"Call", "First", "Last", "Address", "City", "Prov", "Postal", "Qual A", "Qual B", "Qual C", "Qual D", "Qual E", "Club 1", "Club2", "Club Addr", "Club City", "Club Prov", "Club Postal" };
 		public static readonly string osVer = HKLM_GetString("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion", "CurrentBuild");
 		public static readonly string osName = GetPlatformString();
 
 		public static string ZipAPIKey = "YOUR_ZIP_API_KEY";
 		public static string YahooID = "YOUR_YAHOO_APP_ID";
 		public static string YahooLoc = "http://where.yahooapis.com/geocode?q=[address]&flags=C&appid=[idhere]";
-		public static string _JSONrequest = "http://maps.googleapis.com/maps/api/geocode/xml?address=myaddress&sensor=false";
+		public static string GoogleGeocodeRequest = "http://maps.googleapis.com/maps/api/geocode/xml?address=myaddress&sensor=false";
 		public static string YahooMapURL = "http://maps.yahoo.com/#q=[address]&conf=1&tt=&start=1";
 		
 		public static SQLite FCC = new SQLite();
@@ -48,9 +48,9 @@ namespace FCCLookup
 		public static string TempFolder = Path.GetTempPath();
 		public static string MyDocumentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-		public static bool bgwFilesCompelte = false;
+		public static bool bgwFilesComplete = false;
 
-		public static bool bgwUpdateCompelte = true;
+		public static bool bgwUpdateComplete = true;
 
 		public static string FieldList = "[fcc_en].call_sign,[fcc_en].entity_name,[fcc_en].first_name,[fcc_en].mi,[fcc_en].last_name,[fcc_en].street_address,[fcc_en].po_box,[fcc_en].city,[fcc_en].county,[fcc_en].state,[fcc_en].zip_code,[fcc_am].operator_class,[fcc_am].previous_callsign,[fcc_hd].license_status,[fcc_hd].grant_date,[fcc_hd].expired_date,[fcc_hd].effective_date,[fcc_hd].last_action_date from fcc_en, fcc_am, fcc_hd ";
 		public static string FieldList1 = "[fcc_en].call_sign,[fcc_en].entity_name,[fcc_en].first_name,[fcc_en].mi,[fcc_en].last_name,[fcc_en].street_address,[fcc_en].po_box,[fcc_en].city,[fcc_en].county,[fcc_en].state,[fcc_en].zip_code,[fcc_hd].grant_date,[fcc_hd].expired_date,[fcc_hd].effective_date,[fcc_hd].last_action_date from fcc_en, fcc_hd ";

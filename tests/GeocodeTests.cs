@@ -25,10 +25,10 @@ namespace FCCLookup.Tests
         [Fact]
         public void ParseGoogleReadsThePositionOrMinus999()
         {
-            MaidenheadLocator.LatLong found = TestData.InCommaLocale(() => Globals.ParseGoogle(Globals._JSONrequest.Replace("myaddress", Uri.EscapeDataString(Known))));
+            MaidenheadLocator.LatLong found = TestData.InCommaLocale(() => Globals.ParseGoogle(Globals.GoogleGeocodeRequest.Replace("myaddress", Uri.EscapeDataString(Known))));
             Assert.Equal(41.7992, found.Lat);
             Assert.Equal(-72.2473, found.Long);
-            found = Globals.ParseGoogle(Globals._JSONrequest.Replace("myaddress", Uri.EscapeDataString(Unknown)));
+            found = Globals.ParseGoogle(Globals.GoogleGeocodeRequest.Replace("myaddress", Uri.EscapeDataString(Unknown)));
             Assert.Equal(-999, found.Lat);
             Assert.Equal(-999, found.Long);
         }

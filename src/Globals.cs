@@ -204,10 +204,9 @@ namespace FCCLookup
 			var converter = new FontConverter();
 			try
 			{
-				var myFont = converter.ConvertToInvariantString(fnt);
-				return myFont;
+				return converter.ConvertToInvariantString(fnt);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				return string.Empty;
 			}
@@ -218,10 +217,9 @@ namespace FCCLookup
 			try
 			{
 				var converter = new FontConverter();
-				var dataLength = fnt.Length;
 				return (Font)converter.ConvertFromInvariantString(fnt) ?? new Font("Arial", 8);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				return new Font("Arial", 8);
 			}
@@ -234,7 +232,7 @@ namespace FCCLookup
 			{
 				//if the current control is a text box set it's backcolor
 				if (ctrl is TextBox)
-					((TextBox)ctrl).BackColor = clr;
+					ctrl.BackColor = clr;
 				//else recursively call this method passing the current control
 				//as the "Page" so that we can continue down the path of the tree
 				else if (ctrl.Controls.Count > 0)
@@ -249,7 +247,7 @@ namespace FCCLookup
 			{
 				//if the current control is a text box set it's ForColor
 				if (ctrl is TextBox)
-					((TextBox)ctrl).ForeColor = clr;
+					ctrl.ForeColor = clr;
 				//else recursively call this method passing the current control
 				//as the "Page" so that we can continue down the path of the tree
 				else if (ctrl.Controls.Count > 0)
@@ -264,7 +262,7 @@ namespace FCCLookup
 			{
 				//if the current control is a label set it's ForColor
 				if (ctrl is Label)
-					((Label)ctrl).ForeColor = clr;
+					ctrl.ForeColor = clr;
 				//else recursively call this method passing the current control
 				//as the "Page" so that we can continue down the path of the tree
 				else if (ctrl.Controls.Count > 0)
@@ -279,7 +277,7 @@ namespace FCCLookup
 			{
 				//if the current control is a ListBox set it's backcolor
 				if (ctrl is ListBox)
-					((ListBox)ctrl).BackColor = clr;
+					ctrl.BackColor = clr;
 				//else recursively call this method passing the current control
 				//as the "Page" so that we can continue down the path of the tree
 				else if (ctrl.Controls.Count > 0)
@@ -294,7 +292,7 @@ namespace FCCLookup
 			{
 				//if the current control is a listBox set it's ForColor
 				if (ctrl is ListBox)
-					((ListBox)ctrl).ForeColor = clr;
+					ctrl.ForeColor = clr;
 				//else recursively call this method passing the current control
 				//as the "Page" so that we can continue down the path of the tree
 				else if (ctrl.Controls.Count > 0)
@@ -310,7 +308,7 @@ namespace FCCLookup
 			{
 				//if the current control is a text box set it's text to null
 				if (ctrl is TextBox)
-					((TextBox)ctrl).Text = "";
+					ctrl.Text = "";
 				//else recursively call this method passing the current control
 				//as the "Page" so that we can continue down the path of the tree
 				else if (ctrl.Controls.Count > 0)
@@ -444,17 +442,15 @@ namespace FCCLookup
 				Stream geoCodeRespStream = WebRequest.Create(new Uri(address)).GetResponse().GetResponseStream();
 				StreamReader geoCodeReader = new StreamReader(geoCodeRespStream, Encoding.UTF8);
 				var xmlDocGeoCode = new XmlDocument();
-				xmlDocGeoCode.LoadXml(geoCodeReader.ReadToEnd().ToString());
+				xmlDocGeoCode.LoadXml(geoCodeReader.ReadToEnd());
 				geoCodeReader.Close();
 
-				if (xmlDocGeoCode.SelectSingleNode("/GeocodeResponse/status").InnerText.ToString().ToLower() == "ok")
+				if (xmlDocGeoCode.SelectSingleNode("/GeocodeResponse/status").InnerText.ToLower() == "ok")
 				{
 					XmlNode latNode = xmlDocGeoCode.SelectSingleNode("/GeocodeResponse/result/geometry/location/lat");
 					XmlNode longNode = xmlDocGeoCode.SelectSingleNode("/GeocodeResponse/result/geometry/location/lng");
-					string dbl = latNode.InnerText.ToString();
-					string lng = longNode.InnerText.ToString();
-					Ret.Lat = Convert.ToDouble(dbl, CultureInfo.InvariantCulture);
-					Ret.Long = Convert.ToDouble(lng, CultureInfo.InvariantCulture);
+					Ret.Lat = Convert.ToDouble(latNode.InnerText, CultureInfo.InvariantCulture);
+					Ret.Long = Convert.ToDouble(longNode.InnerText, CultureInfo.InvariantCulture);
 				}
 			}
 			catch (Exception ex)
@@ -476,17 +472,15 @@ namespace FCCLookup
 			Stream geoCodeRespStream = WebRequest.Create(new Uri(url)).GetResponse().GetResponseStream();
 			StreamReader geoCodeReader = new StreamReader(geoCodeRespStream, Encoding.UTF8);
 			var xmlDocGeoCode = new XmlDocument();
-			xmlDocGeoCode.LoadXml(geoCodeReader.ReadToEnd().ToString());
+			xmlDocGeoCode.LoadXml(geoCodeReader.ReadToEnd());
 			geoCodeReader.Close();
 
-			if (xmlDocGeoCode.SelectSingleNode("/ResultSet/Error").InnerText.ToString() == "0")
+			if (xmlDocGeoCode.SelectSingleNode("/ResultSet/Error").InnerText == "0")
 			{
 				XmlNode latNode = xmlDocGeoCode.SelectSingleNode("/ResultSet/Result/latitude");
 				XmlNode longNode = xmlDocGeoCode.SelectSingleNode("/ResultSet/Result/longitude");
-				string dbl = latNode.InnerText.ToString();
-				string lng = longNode.InnerText.ToString();
-				Ret.Lat = Convert.ToDouble(dbl, CultureInfo.InvariantCulture);
-				Ret.Long = Convert.ToDouble(lng, CultureInfo.InvariantCulture);
+				Ret.Lat = Convert.ToDouble(latNode.InnerText, CultureInfo.InvariantCulture);
+				Ret.Long = Convert.ToDouble(longNode.InnerText, CultureInfo.InvariantCulture);
 			}
 
 			return Ret;
@@ -521,9 +515,8 @@ namespace FCCLookup
 					{
 						strLine = strLine + DataGridView.Rows[intCtr2].Cells[intCtr].Value.ToString().Replace(strDelimiter, "");
 					}
-					catch (NullReferenceException ex)
+					catch (NullReferenceException)
 					{
-						strLine = strLine + (strLine == null ? "" : "");
 					}
 
 					strLine = strLine + (intCtr < intNoColsMinus1 ? strDelimiter : "");
@@ -769,15 +762,13 @@ namespace FCCLookup
 				XDocument xdoc;
 				using (WebResponse response = WebRequest.Create(string.Format("http://maps.googleapis.com/maps/api/geocode/xml?address={0}&sensor=false", Uri.EscapeDataString(address))).GetResponse())
 					xdoc = XDocument.Load(response.GetResponseStream());
-				var xElement = xdoc.Element("GeocodeResponse").Element("result").Element("geometry").Element("location");
-				var xElement1 = xElement.Element("lat");
-				var xElement2 = xElement.Element("lng");
-				Ret.Lat = Convert.ToDouble(xElement1.Value, CultureInfo.InvariantCulture);
-				Ret.Long = Convert.ToDouble(xElement2.Value, CultureInfo.InvariantCulture);
+				var location = xdoc.Element("GeocodeResponse").Element("result").Element("geometry").Element("location");
+				Ret.Lat = Convert.ToDouble(location.Element("lat").Value, CultureInfo.InvariantCulture);
+				Ret.Long = Convert.ToDouble(location.Element("lng").Value, CultureInfo.InvariantCulture);
 				Ret.County = xdoc.Descendants("result").First().Descendants("address_component").Where(s => s.Descendants("type").First().Value == "administrative_area_level_2").Select(s => s.Element("long_name").Value).First();
 				Ret.valid = true;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				Ret.valid = false;
 			}

@@ -35,8 +35,7 @@ namespace FCCLookup
             while ((stringToScan = sr.ReadLine()) != null)
             {
                 string[] parsed = stringToScan.Split(',');
-                LatLong val;
-                val = default(LatLong);
+                LatLong val = default(LatLong);
                 // Only rows with both latitude and longitude text are stored. Each line needs at
                 // least six comma-separated fields, or indexing throws; fields containing commas
                 // are not handled.
@@ -62,8 +61,7 @@ namespace FCCLookup
         /// </summary>
         public LatLong GetElement(string zip)
         {
-            LatLong Test;
-            Test = default(LatLong);
+            LatLong Test = default(LatLong);
             try
             {
                 Test = Zipcode[zip];

@@ -44,7 +44,7 @@ namespace FCCLookup.Tests
             Globals.Settings.Distance = 0;
             Assert.Equal(5440.2, MaidenheadLocator.Distance("FN31PR", "JO01AA"), 1);
             Globals.Settings.Distance = 2;
-            Assert.Equal(5440.2 * 0.621, MaidenheadLocator.Distance("FN31PR", "JO01AA"), 1);
+            Assert.Equal(5440.2 * Globals.DIST_FACTOR[2], MaidenheadLocator.Distance("FN31PR", "JO01AA"), 1);
             Assert.Equal(52.80, MaidenheadLocator.Azimuth("FN31PR", "JO01AA"), 2);
 
             Assert.Equal("072-42-30.00", MaidenheadLocator.RealtoDMS(hartford.Long));
